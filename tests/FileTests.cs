@@ -19,7 +19,7 @@ namespace DigitalMultimeter.Tests
             string[] before = Directory.GetFiles(home, "DMM_LOG_*.csv");
             using (Bench bench = new Bench())
             {
-                bench.StartMeter("12.5 0.4 -3.5 1500 12000 50000");
+                bench.StartMeter("12.500 1.2500 -3.5000 1500.0 12000 50000.00");
                 bench.Show();
                 bench.Get<NumericUpDown>("num_log_output_cycle").Value = 1;
                 bench.Get<NumericUpDown>("num_log_out_max").Value = 2;
@@ -49,7 +49,7 @@ namespace DigitalMultimeter.Tests
                         string[] cells = rows[i].Split(',');
                         Assert.Equal("\"" + i + "\"", cells[0]);
                         Assert.Matches("^\"\\d{4}/\\d\\d/\\d\\d\",\"\\d\\d:\\d\\d:\\d\\d\\.\\d{3}\"$", cells[1] + "," + cells[2]);
-                        Assert.Equal("\"12.500\",\"0.4000\",\"5.000\",\"1000.0\",\"10000\",\"0\",\"50000\"", string.Join(",", cells.Skip(3)));
+                        Assert.Equal("\"12.500\",\"1.2500\",\"15.625\",\"1000.0\",\"10000\",\"0\",\"50000\"", string.Join(",", cells.Skip(3)));
                     }
                     Assert.Equal(LOG_HEADER, File.ReadAllLines(logs[1])[0]);
                 }

@@ -69,9 +69,9 @@ namespace DigitalMultimeter.Tests
         {
             using (Bench bench = new Bench())
             {
-                bench.StartMeter("12.5 0.4 -3.5 1500 12000 50000");
+                bench.StartMeter("12.500 1.2500 -3.5000 1500.0 12000 50000.00");
                 bench.Show();
-                bench.Get<NumericUpDown>("num_vol_a").Value = 1.1m;
+                bench.Get<NumericUpDown>("num_vol_a").Value = 1.2m;
                 bench.Get<NumericUpDown>("num_vol_b").Value = 0.5m;
                 bench.Get<NumericUpDown>("num_cap_b").Value = 2m;
                 bench.Measure();
@@ -79,11 +79,11 @@ namespace DigitalMultimeter.Tests
                 Assert.True(bench.Get<Button>("btn_measure_stop").Enabled);
 
                 Assert.True(Bench.Pump(() => bench["txtbx_vol_1"] == "12.500"));
-                Assert.Equal("14.250", bench["txtbx_vol_2"]);
-                Assert.Equal("0.4000", bench["txtbx_cur_1"]);
-                Assert.Equal("0.4000", bench["txtbx_cur_2"]);
-                Assert.Equal("5.000", bench["txtbx_pow_1"]);
-                Assert.Equal("5.700", bench["txtbx_pow_2"]);
+                Assert.Equal("15.500", bench["txtbx_vol_2"]);
+                Assert.Equal("1.2500", bench["txtbx_cur_1"]);
+                Assert.Equal("1.2500", bench["txtbx_cur_2"]);
+                Assert.Equal("15.625", bench["txtbx_pow_1"]);
+                Assert.Equal("19.375", bench["txtbx_pow_2"]);
                 Assert.Equal("OVER 1M", bench["txtbx_hres_1"]);
                 Assert.Equal("OVER 1M", bench["txtbx_hres_2"]);
                 Assert.Equal("OVER 10k", bench["txtbx_lres_1"]);
@@ -94,16 +94,17 @@ namespace DigitalMultimeter.Tests
                 Assert.Equal("50000", bench["txtbx_freq_2"]);
 
                 // Readings within range show as numbers in both columns.
-                bench.WriteReadings("-3.25 0.2 100.5 470.5 150.5 1000");
+                bench.WriteReadings("-3.250 1.5000 1000.50 470.50 150.5 12345678");
                 Assert.True(Bench.Pump(() => bench["txtbx_vol_1"] == "-3.250"));
-                Assert.Equal("-3.075", bench["txtbx_vol_2"]);
+                Assert.Equal("-3.400", bench["txtbx_vol_2"]);
+                Assert.Equal("1.5000", bench["txtbx_cur_1"]);
                 Assert.Equal("470.5", bench["txtbx_hres_1"]);
                 Assert.Equal("470.5", bench["txtbx_hres_2"]);
                 Assert.Equal("150.5", bench["txtbx_lres_1"]);
                 Assert.Equal("150.5", bench["txtbx_lres_2"]);
-                Assert.Equal("100.5", bench["txtbx_cap_1"]);
-                Assert.Equal("102.5", bench["txtbx_cap_2"]);
-                Assert.Equal("1000", bench["txtbx_freq_1"]);
+                Assert.Equal("1000.5", bench["txtbx_cap_1"]);
+                Assert.Equal("1002.5", bench["txtbx_cap_2"]);
+                Assert.Equal("12345678", bench["txtbx_freq_1"]);
 
                 bench.Click("btn_measure_stop");
                 Assert.True(bench.Get<Button>("btn_measure_start").Enabled);
@@ -163,12 +164,12 @@ namespace DigitalMultimeter.Tests
                     Assert.True(Bench.Pump(() => sent() == "MRE\r\n"));
 
                     // Stray bytes, then a 'D' that is not followed 46 bytes later by CR LF.
-                    send(Encoding.ASCII.GetBytes("xy\r\nD12").Concat(Frame("1.500", "0.1000")).ToArray());
+                    send(Encoding.ASCII.GetBytes("xy\r\nD12").Concat(Frame("1.5000", "1.1000")).ToArray());
                     Assert.True(Bench.Pump(() => form.myMeasureVal.voltage == 1.5));
-                    Assert.Equal(0.1, form.myMeasureVal.current);
+                    Assert.Equal(1.1, form.myMeasureVal.current);
 
                     // A frame in two pieces is taken once, when whole.
-                    byte[] frame = Frame("2.500", "0.2000");
+                    byte[] frame = Frame("2.5000", "1.2000");
                     send(frame.Take(20).ToArray());
                     Bench.Pump(300);
                     Assert.Equal(1.5, form.myMeasureVal.voltage);
@@ -176,8 +177,8 @@ namespace DigitalMultimeter.Tests
                     Assert.True(Bench.Pump(() => form.myMeasureVal.voltage == 2.5));
 
                     // A field that does not parse keeps the previous value.
-                    send(Frame("ab.c", "0.3000"));
-                    Assert.True(Bench.Pump(() => form.myMeasureVal.current == 0.3));
+                    send(Frame("ab.c", "1.3000"));
+                    Assert.True(Bench.Pump(() => form.myMeasureVal.current == 1.3));
                     Assert.Equal(2.5, form.myMeasureVal.voltage);
 
                     // The first request, then one after each frame taken.
