@@ -227,14 +227,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
             draw_axis(g, plot, axis_y, true);
             g.DrawRectangle(Pens.Black, plot.X, plot.Y, plot.Width, plot.Height);
 
-            StringFormat center = new StringFormat { Alignment = StringAlignment.Center };
-            g.DrawString(axis_x.Title, Font, Brushes.Black, plot.X + plot.Width / 2, Height - 18, center);
-            Drawing.Drawing2D.GraphicsState state = g.Save();
-            g.TranslateTransform(2, plot.Y + plot.Height / 2);
-            g.RotateTransform(-90);
-            g.DrawString(axis_y.Title, Font, Brushes.Black, 0, 0, center);
-            g.Restore(state);
-
             // The first series, placed by X value, or by order (1, 2, ...) where every X is 0.
             if ((Series.Count == 0) || (Series[0].Points.Count < 2))
             {
@@ -251,18 +243,15 @@ namespace System.Windows.Forms.DataVisualization.Charting
             }
         }
 
-        // Grid lines from Minimum to Maximum: a major line and a label at each Interval, and
-        // four minor lines between them.
+        // Grid lines from Minimum to Maximum, a major line and a label at each Interval and four
+        // minor lines between them, then the title, upright below the X axis and turned beside
+        // the Y axis.
         private void draw_axis(Graphics g, RectangleF plot, Axis axis, bool vertical)
         {
-            if (!(axis.Interval > 0))
-            {
-                return;
-            }
-            int steps = (int)Math.Round((axis.Maximum - axis.Minimum) / axis.Interval * 5);
             using (Font font = new Font(Font.FontFamily, axis.LabelAutoFitMaxFontSize))
             using (Brush label_brush = new SolidBrush(axis.LabelStyle.ForeColor))
             {
+                int steps = (axis.Interval > 0) ? (int)Math.Round((axis.Maximum - axis.Minimum) / axis.Interval * 5) : -1;
                 for (int k = 0; k <= steps; k++)
                 {
                     double v = axis.Minimum + k * axis.Interval / 5;
@@ -295,6 +284,20 @@ namespace System.Windows.Forms.DataVisualization.Charting
                             g.DrawString(label, font, label_brush, at - size.Width / 2, plot.Bottom + 2);
                         }
                     }
+                }
+
+                StringFormat center = new StringFormat { Alignment = StringAlignment.Center };
+                if (vertical)
+                {
+                    Drawing.Drawing2D.GraphicsState state = g.Save();
+                    g.TranslateTransform(2, plot.Y + plot.Height / 2);
+                    g.RotateTransform(-90);
+                    g.DrawString(axis.Title, font, Brushes.Black, 0, 0, center);
+                    g.Restore(state);
+                }
+                else
+                {
+                    g.DrawString(axis.Title, font, Brushes.Black, plot.X + plot.Width / 2, Height - font.Height - 2, center);
                 }
             }
         }
