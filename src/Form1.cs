@@ -205,6 +205,10 @@ namespace DigitalMultimeter
         private int graph_data_next_write_pos = 0;
         private bool graph_update_flag = false;
 
+        // The file dialogs may move the current directory, so the settings are saved where they
+        // were read at start.
+        private string init_setting_file_dir = Environment.CurrentDirectory;
+
         public Form1()
         {
             InitializeComponent();
@@ -306,7 +310,7 @@ namespace DigitalMultimeter
                     serialPort1.Close();
                 }
                 my_logfile_output_stop();
-                string exeDir1 = Environment.CurrentDirectory;
+                string exeDir1 = init_setting_file_dir;
                 string file = Path.Combine(exeDir1, "dmm_init_setting.xml");
                 my_Init_File_Save(file, false);
             }
@@ -618,8 +622,8 @@ namespace DigitalMultimeter
                 if (serialPort1.BytesToRead > 0)
                 {
                     byte[] read_buf = new byte[serialPort1.BytesToRead];
-                    serialPort1.Read(read_buf, 0, serialPort1.BytesToRead);
-                    for (int i = 0; i < read_buf.Length; i++)
+                    int read_len = serialPort1.Read(read_buf, 0, read_buf.Length);
+                    for (int i = 0; i < read_len; i++)
                     {
                         // When the ring is full, further incoming bytes are dropped rather than
                         // overwriting unread data.
@@ -692,7 +696,10 @@ namespace DigitalMultimeter
                 if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {
                     // 設定ファイルの保存
-                    my_Correction_File_Save(saveFileDialog1.FileName, false);
+                    if (my_Correction_File_Save(saveFileDialog1.FileName, false) != 0)
+                    {
+                        MessageBox.Show("校正式保存エラー", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                 }
             }
             catch
@@ -946,11 +953,13 @@ namespace DigitalMultimeter
 
                 num_freq_a.Value = (decimal)mySettingVal.frequency_a;
                 num_freq_b.Value = (decimal)mySettingVal.frequency_b;
-
-                setting_val_input_disabled = false;    //設定値の変換処理イベントに制御を戻す
             }
             catch
             {
+            }
+            finally
+            {
+                setting_val_input_disabled = false;    //設定値の変換処理イベントに制御を戻す
             }
         }
 
@@ -1153,6 +1162,8 @@ namespace DigitalMultimeter
             if (serialPort1.IsOpen)
             {
                 serialPort1.Close();
+                // Measuring also stops, because no readings can arrive without the port.
+                btn_measure_stop_Click(sender, e);
                 btn_serial_open.Enabled = true;
                 btn_serial_close.Enabled = false;
                 btn_measure_start.Enabled = false;

@@ -134,7 +134,10 @@ namespace DigitalMultimeter.Tests
                 bench.Get<NumericUpDown>("num_set_cycle").Value = 3.5m;
                 bench.Get<NumericUpDown>("num_log_out_max").Value = 77m;
                 bench.Get<NumericUpDown>("num_lres_b").Value = 12m;
+                // On Windows the file dialogs move the current directory to the folder chosen.
+                Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(bench.dir, "other")).FullName;
                 bench.form.Close();
+                Environment.CurrentDirectory = bench.dir;
                 XElement saved = XElement.Load(Path.Combine(bench.dir, "dmm_init_setting.xml"));
                 Assert.Equal("SettingVal", saved.Name.LocalName);
                 Assert.Equal("3.5", (string)saved.Element("measurement_cycle"));

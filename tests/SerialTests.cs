@@ -110,9 +110,15 @@ namespace DigitalMultimeter.Tests
                 Assert.True(bench.Get<Button>("btn_measure_start").Enabled);
                 Assert.False(bench.Get<Button>("btn_measure_stop").Enabled);
                 Assert.False(bench.form.measure_start_flag);
+
+                // 切断 while measuring stops the measuring too.
+                bench.Click("btn_measure_start");
                 bench.Click("btn_serial_close");
+                Assert.False(bench.form.measure_start_flag);
+                Assert.True(bench.Get<ComboBox>("cmbbx_graph_item").Enabled);
                 Assert.True(bench.Get<Button>("btn_serial_open").Enabled);
                 Assert.False(bench.Get<Button>("btn_measure_start").Enabled);
+                Assert.False(bench.Get<Button>("btn_measure_stop").Enabled);
             }
         }
 
