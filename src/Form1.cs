@@ -205,8 +205,8 @@ namespace DigitalMultimeter
         private int graph_data_next_write_pos = 0;
         private bool graph_update_flag = false;
 
-        // The file dialogs may move the current directory, so the settings are saved where they
-        // were read at start.
+        // The settings file is read and saved in the folder the program started in, because the
+        // file dialogs may move the current directory.
         private string init_setting_file_dir = Environment.CurrentDirectory;
 
         public Form1()
@@ -242,7 +242,7 @@ namespace DigitalMultimeter
             //
             //  Open Setting file
             //
-            string exeDir1 = Environment.CurrentDirectory;
+            string exeDir1 = init_setting_file_dir;
             string file = Path.Combine(exeDir1, "dmm_init_setting.xml");
             int ret = my_Init_File_Read(file);
             if (ret != 0)
