@@ -498,7 +498,7 @@ namespace DigitalMultimeter
                             {
                                 // The stray byte is echoed to the debug pane before it is
                                 // discarded, so framing trouble is visible there.
-                                chk_sum_str += Encoding.ASCII.GetString(serial_received_buff, (int)serial_rcv_data_read_idx, 1);
+                                chk_sum_str += Encoding.ASCII.GetString(serial_received_buff, serial_rcv_data_read_idx, 1);
                             }
                             else
                             {
@@ -513,7 +513,7 @@ namespace DigitalMultimeter
                     {
                         if (chkbx_serial_RX_Ascii.Checked)
                         {
-                            chk_sum_str += Encoding.ASCII.GetString(serial_received_buff, (int)serial_rcv_data_read_idx, 1);
+                            chk_sum_str += Encoding.ASCII.GetString(serial_received_buff, serial_rcv_data_read_idx, 1);
                         }
                         else
                         {
@@ -541,7 +541,7 @@ namespace DigitalMultimeter
                     if (dt_now >= dt_MeasureVal_next_update)
                     {
                         // 次回 測定表示更新時刻の設定
-                        double increment_ms = (double)((decimal)num_set_cycle.Value * 1000);
+                        double increment_ms = (double)(num_set_cycle.Value * 1000);
                         // The next deadline is built from the previous deadline, not from now, so
                         // the display cadence does not drift with timer jitter. If the display
                         // falls behind, it catches up by at most one update per tick. Example:
@@ -933,8 +933,8 @@ namespace DigitalMultimeter
                 wk_d_val = mySettingVal.measurement_cycle;
                 num_set_cycle.Value = (decimal)wk_d_val;
 
-                num_log_output_cycle.Value = (decimal)mySettingVal.log_output_cycle;
-                num_log_out_max.Value = (decimal)mySettingVal.log_output_max;
+                num_log_output_cycle.Value = mySettingVal.log_output_cycle;
+                num_log_out_max.Value = mySettingVal.log_output_max;
 
                 num_vol_a.Value = (decimal)mySettingVal.voltage_a;
                 num_vol_b.Value = (decimal)mySettingVal.voltage_b;
@@ -1203,7 +1203,7 @@ namespace DigitalMultimeter
                         my_graph_update(GRAPH_Y_UNIT[graph_select_index], GRAPH_Y_MIN[graph_select_index], GRAPH_Y_MAX[graph_select_index], GRAPH_Y_INT[graph_select_index]);
                         // The graph samples once per measurement cycle. Example: 0.5 s gives 500
                         // ms, and the 10 s maximum gives 10000 ms.
-                        GraphUpdateTimer.Interval = (int)((decimal)num_set_cycle.Value * 1000);
+                        GraphUpdateTimer.Interval = (int)(num_set_cycle.Value * 1000);
                         graph_update_flag = true;
                         GraphUpdateTimer.Enabled = true;
 
