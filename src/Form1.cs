@@ -242,8 +242,7 @@ namespace DigitalMultimeter
             //
             //  Open Setting file
             //
-            string exeDir1 = init_setting_file_dir;
-            string file = Path.Combine(exeDir1, "dmm_init_setting.xml");
+            string file = Path.Combine(init_setting_file_dir, "dmm_init_setting.xml");
             int ret = my_Init_File_Read(file);
             if (ret != 0)
             {
@@ -310,8 +309,7 @@ namespace DigitalMultimeter
                     serialPort1.Close();
                 }
                 my_logfile_output_stop();
-                string exeDir1 = init_setting_file_dir;
-                string file = Path.Combine(exeDir1, "dmm_init_setting.xml");
+                string file = Path.Combine(init_setting_file_dir, "dmm_init_setting.xml");
                 my_Init_File_Save(file, false);
             }
             catch
@@ -687,8 +685,6 @@ namespace DigitalMultimeter
 
         private void btn_correction_save_Click(object sender, EventArgs e)
         {
-            CorrectionVal wmyCorrectionVal = new CorrectionVal();
-
             try
             {
                 saveFileDialog1.Title = "Save As...";
@@ -709,8 +705,6 @@ namespace DigitalMultimeter
 
         private void btn_correction_read_Click(object sender, EventArgs e)
         {
-            CorrectionVal wmyCorrectionVal = new CorrectionVal();
-
             try
             {
                 openFileDialog1.Title = "Open...";
@@ -924,14 +918,11 @@ namespace DigitalMultimeter
         /// </summary>
         private void my_setting_val_display_set()
         {
-            double wk_d_val = 0.0;
-
             try
             {
                 setting_val_input_disabled = true;    //設定値の変換処理をイベントさせないようにする
 
-                wk_d_val = mySettingVal.measurement_cycle;
-                num_set_cycle.Value = (decimal)wk_d_val;
+                num_set_cycle.Value = (decimal)mySettingVal.measurement_cycle;
 
                 num_log_output_cycle.Value = mySettingVal.log_output_cycle;
                 num_log_out_max.Value = mySettingVal.log_output_max;
@@ -1480,9 +1471,9 @@ namespace DigitalMultimeter
                 // NO
                 str_output = "\"" + log_output_data_counter.ToString() + "\"";
                 // DATE
-                str_output += "," + "\"" + dt_log_next_output.ToString("yyyy/MM/dd") + "\""; ;
+                str_output += "," + "\"" + dt_log_next_output.ToString("yyyy/MM/dd") + "\"";
                 // TIME
-                str_output += "," + "\"" + dt_log_next_output.ToString("HH:mm:ss.fff") + "\""; ;
+                str_output += "," + "\"" + dt_log_next_output.ToString("HH:mm:ss.fff") + "\"";
                 // voltage[V]
                 str_output += "," + "\"" + string.Format("{0:0.000}", myMeasureVal.voltage) + "\"";
                 // current[A]
