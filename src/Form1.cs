@@ -331,7 +331,7 @@ namespace DigitalMultimeter
                 int w_serial_rcv_data_read_idx = serial_rcv_data_read_idx;
                 bool w_serial_rcv_data_full = serial_rcv_data_full;
                 int wk_rcv_len = 0;
-                string chk_sum_str = "";
+                string serial_RX_str = "";
 
                 // The read index and full flag are used as well as the write index because equal
                 // indices mean either empty or full. The full flag tells the two apart, so a
@@ -466,16 +466,16 @@ namespace DigitalMultimeter
                                 // 測定値更新
                                 myMeasureVal.frequency = wdouble_val_data;
                             }
-                            chk_sum_str += "\n";
+                            serial_RX_str += "\n";
                             if (chkbx_serial_RX_Ascii.Checked)
                             {
-                                chk_sum_str += Encoding.ASCII.GetString(wk_rcv_buff, 0, wk_rcv_len);
+                                serial_RX_str += Encoding.ASCII.GetString(wk_rcv_buff, 0, wk_rcv_len);
                             }
                             else
                             {
                                 for (int i = 0; i < wk_rcv_len; i++)
                                 {
-                                    chk_sum_str += string.Format(" {0:X2}", wk_rcv_buff[i]);
+                                    serial_RX_str += string.Format(" {0:X2}", wk_rcv_buff[i]);
                                 }
                             }
                             // The 47 frame bytes are committed as consumed only here, after every
@@ -496,11 +496,11 @@ namespace DigitalMultimeter
                             {
                                 // The stray byte is echoed to the debug pane before it is
                                 // discarded, so framing trouble is visible there.
-                                chk_sum_str += Encoding.ASCII.GetString(serial_received_buff, serial_rcv_data_read_idx, 1);
+                                serial_RX_str += Encoding.ASCII.GetString(serial_received_buff, serial_rcv_data_read_idx, 1);
                             }
                             else
                             {
-                                chk_sum_str += string.Format(" {0:X2}", serial_received_buff[serial_rcv_data_read_idx]);
+                                serial_RX_str += string.Format(" {0:X2}", serial_received_buff[serial_rcv_data_read_idx]);
                             }
                             serial_rcv_data_read_idx++;
                             serial_rcv_data_read_idx &= (SERIAL_RECEIVED_BUFF_SIZE - 1);
@@ -511,11 +511,11 @@ namespace DigitalMultimeter
                     {
                         if (chkbx_serial_RX_Ascii.Checked)
                         {
-                            chk_sum_str += Encoding.ASCII.GetString(serial_received_buff, serial_rcv_data_read_idx, 1);
+                            serial_RX_str += Encoding.ASCII.GetString(serial_received_buff, serial_rcv_data_read_idx, 1);
                         }
                         else
                         {
-                            chk_sum_str += string.Format(" {0:X2}", serial_received_buff[serial_rcv_data_read_idx]);
+                            serial_RX_str += string.Format(" {0:X2}", serial_received_buff[serial_rcv_data_read_idx]);
                         }
                         serial_rcv_data_read_idx++;
                         serial_rcv_data_read_idx &= (SERIAL_RECEIVED_BUFF_SIZE - 1);
@@ -525,10 +525,10 @@ namespace DigitalMultimeter
 
                 // All text collected in this tick is appended in one call rather than once per
                 // byte.
-                if (chk_sum_str != "")
+                if (serial_RX_str != "")
                 {
                     rtxtbx_serial_RX.Focus();
-                    rtxtbx_serial_RX.AppendText(chk_sum_str);
+                    rtxtbx_serial_RX.AppendText(serial_RX_str);
                 }
 
                 // 測定中の場合
@@ -585,12 +585,12 @@ namespace DigitalMultimeter
                                 log_output_data_counter--;
                             }
 
-                            double increment_sec2 = (double)num_log_output_cycle.Value;
+                            double increment_sec = (double)num_log_output_cycle.Value;
                             // Like the display deadline, the log time steps from the previous
                             // slot. Each row's date and time are the scheduled slot, not the
                             // moment of writing. Example: with a 5 s cycle starting at 12:00:00,
                             // rows are stamped 12:00:00, 12:00:05, 12:00:10, and so on.
-                            dt_log_next_output = dt_log_next_output.AddSeconds(increment_sec2);
+                            dt_log_next_output = dt_log_next_output.AddSeconds(increment_sec);
                         }
                     }
                     else
@@ -793,19 +793,19 @@ namespace DigitalMultimeter
                     {
                         serializer1 = new System.Xml.Serialization.XmlSerializer(typeof(CorrectionVal));
                         fs1 = new System.IO.FileStream(file_name, System.IO.FileMode.Open);
-                        CorrectionVal clist = (CorrectionVal)serializer1.Deserialize(fs1);
-                        mySettingVal.voltage_a = clist.voltage_a;
-                        mySettingVal.voltage_b = clist.voltage_b;
-                        mySettingVal.current_a = clist.current_a;
-                        mySettingVal.current_b = clist.current_b;
-                        mySettingVal.resistance_h_a = clist.resistance_h_a;
-                        mySettingVal.resistance_h_b = clist.resistance_h_b;
-                        mySettingVal.resistance_l_a = clist.resistance_l_a;
-                        mySettingVal.resistance_l_b = clist.resistance_l_b;
-                        mySettingVal.capacitance_a = clist.capacitance_a;
-                        mySettingVal.capacitance_b = clist.capacitance_b;
-                        mySettingVal.frequency_a = clist.frequency_a;
-                        mySettingVal.frequency_b = clist.frequency_b;
+                        CorrectionVal readCorrectionVal = (CorrectionVal)serializer1.Deserialize(fs1);
+                        mySettingVal.voltage_a = readCorrectionVal.voltage_a;
+                        mySettingVal.voltage_b = readCorrectionVal.voltage_b;
+                        mySettingVal.current_a = readCorrectionVal.current_a;
+                        mySettingVal.current_b = readCorrectionVal.current_b;
+                        mySettingVal.resistance_h_a = readCorrectionVal.resistance_h_a;
+                        mySettingVal.resistance_h_b = readCorrectionVal.resistance_h_b;
+                        mySettingVal.resistance_l_a = readCorrectionVal.resistance_l_a;
+                        mySettingVal.resistance_l_b = readCorrectionVal.resistance_l_b;
+                        mySettingVal.capacitance_a = readCorrectionVal.capacitance_a;
+                        mySettingVal.capacitance_b = readCorrectionVal.capacitance_b;
+                        mySettingVal.frequency_a = readCorrectionVal.frequency_a;
+                        mySettingVal.frequency_b = readCorrectionVal.frequency_b;
                         ret = 0;
                     }
                     catch
@@ -885,9 +885,9 @@ namespace DigitalMultimeter
                     {
                         serializer1 = new System.Xml.Serialization.XmlSerializer(typeof(SettingVal));
                         fs1 = new System.IO.FileStream(file_name, System.IO.FileMode.Open);
-                        SettingVal clist = (SettingVal)serializer1.Deserialize(fs1);
+                        SettingVal readSettingVal = (SettingVal)serializer1.Deserialize(fs1);
 
-                        mySettingVal = clist;
+                        mySettingVal = readSettingVal;
                         ret = 0;
                     }
                     catch
